@@ -27,6 +27,11 @@ public class CanvasLoadingScript : MonoBehaviour
         GBNHZinit.AddOnLoadListener(OnLoad);
     }
 
+    void Start()
+    {
+        StartCoroutine(ShowScreen());
+    }
+
     IEnumerator ShowScreen()
     {
         // Real time ignores timeScale, so pausing cannot stretch the delay.
