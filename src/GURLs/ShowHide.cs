@@ -13,17 +13,17 @@ namespace GURLs
 	    public GameObject[] deactivators;
 	    public GameObject btn1;
 	    public GameObject btn2;
-	    private bool b;
+	    private bool showButtons;
 
 	    void Update()
 	    {
-	        b = false;
+	        showButtons = false;
 
 	        foreach (GameObject go in menu)
 	        {
 	            if (go != null && go.activeSelf)
 	            {
-	                b = true;
+	                showButtons = true;
 	            }
 	        }
 
@@ -31,11 +31,11 @@ namespace GURLs
 	        {
 	            if (go != null && go.activeInHierarchy)
 	            {
-	                b = false;
+	                showButtons = false;
 	            }
 	        }
 
-	        if (b)
+	        if (showButtons)
 	        {
 	            if (!btn1.activeSelf)
 	            {
