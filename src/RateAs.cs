@@ -37,8 +37,7 @@ public class RateAs : MonoBehaviour
     /// </summary>
     string GetEmail()
     {
-		string CP = string.Empty;
-        CP = Application.companyName.ToLower().Trim().Replace(" ", string.Empty);
+        string CP = Application.companyName.ToLower().Trim().Replace(" ", string.Empty);
 
         switch (CP)
         {
